@@ -305,7 +305,10 @@ public class kameras:MonoBehaviour {
 		
 		
 		
-		
+			//car number of the winner: Car07, Car07b and musuh07 are 7
+			if (finished) {
+				others.id = int.Parse (System.Text.RegularExpressions.Regex.Match (winner.name, "[0-9]+").Value);
+			}
 		}
 
 	}

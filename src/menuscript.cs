@@ -52,6 +52,23 @@ public class menuscript : MonoBehaviour {
 	}
 
 
+	public void clickcard(){
+		//audio
+		GetComponent<AudioSource>().PlayOneShot(mySound,0.7F);
+
+		loading.SetActive(true);
+		Application.LoadLevel("notrackAR");
+	}
+
+	public void clickmap(){
+		//audio
+		GetComponent<AudioSource>().PlayOneShot(mySound,0.7F);
+
+		loading.SetActive(true);
+		Application.LoadLevel("LoadAR");
+	}
+
+
 	public void back(){
 		loading.SetActive(true);
 		Application.LoadLevel("MainMenu");
