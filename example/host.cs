@@ -103,7 +103,7 @@ public static partial class host {
 			Image i = o.GetComponent<Image> ();
 			SAICSmartAICar c = o.GetComponent<SAICSmartAICar> ();
 			if (!string.IsNullOrEmpty (t?.text)) {
-				r += "text: " + o.name + "=" + t.text?.Replace ("\n", "\\n") + "\n";
+				r += "text: " + o.name + "=" + t.text.Replace ("\n", "\\n") + "\n";
 			}
 			if (i?.sprite != null) {
 				r += "image: " + o.name + "=" + i.sprite.name + "\n";

@@ -85,8 +85,7 @@ public static partial class host {
 
 		// the screen
 		foreach (string name in new [] { "image01", "image02", "image03" }) {
-			new GameObject (name).AddComponent<Image> ();
-			set (g, name, engine.objects.Last ());
+			set (g, name, new GameObject (name).AddComponent<Image> ().gameObject);
 		}
 		foreach (string name in new [] { "Txt01", "Txt02", "Txt03", "laps01", "laps02", "laps03", "scaner" }) {
 			set (g, name, new GameObject (name).AddComponent<Text> ());
