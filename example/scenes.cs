@@ -44,7 +44,7 @@ public static partial class host {
 	static readonly Vector3[] waypoints = { new Vector3 (15, 0, 0), new Vector3 (30, 0, 0), new Vector3 (30, 0, 15), new Vector3 (-15, 0, 15), new Vector3 (-15, 0, 0), new Vector3 (0, 0, 0) };
 	// the grid behind the start line: pos0101 pos0201 pos0202 pos0301 pos0302 pos0303, on map a and on map b
 	static readonly string[] grid = { "pos0101", "pos0201", "pos0202", "pos0301", "pos0302", "pos0303" };
-	static readonly float[,] places = { { -3, 0 }, { -3, -1 }, { -6, 1 }, { -3, 0 }, { -6, -1 }, { -9, 1 } };
+	static readonly float[,] places = { { -1.5f, 0 }, { -3, -1 }, { -6, 1 }, { -3, 0 }, { -6, -1 }, { -9, 1 } };
 
 	static void race (string scene) {
 		ingame g = new GameObject ("ingame").AddComponent<ingame> ();

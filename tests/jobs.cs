@@ -121,14 +121,17 @@ public class jobs {
 		Assert.Equal (("car03", "musuh08"), (sprite (g.image01), sprite (g.image02)));
 	}
 
-	[Fact]
-	public void three_racers_take_the_three_way_places_and_labels () {
-		play ("clicthree scan:cards01 scan:cards05b scan:cards09 clickcard scan:cards09 startit");
+	[Theory]
+	[InlineData ("clickcard scan:cards09", "a")]
+	[InlineData ("clickmap scan:Mapa", "a")]
+	[InlineData ("clickmap scan:Mapb", "b")]
+	public void three_racers_take_the_three_way_places_and_labels (string track, string map) {
+		play ("clicthree scan:cards01 scan:cards05b scan:cards09 " + track + " startit");
 		ingame g = script<ingame> ();
 		Assert.Equal (new [] { g.ca1, g.cab5, g.ca9 }, g.Cars);
-		Assert.Equal (xyz (g.pos0101a), xyz (g.ca1));
-		Assert.Equal (xyz (g.pos0302a), xyz (g.cab5));
-		Assert.Equal (xyz (g.pos0303a), xyz (g.ca9));
+		Assert.Equal (xyz (find ("pos0301" + map)), xyz (g.ca1));
+		Assert.Equal (xyz (find ("pos0302" + map)), xyz (g.cab5));
+		Assert.Equal (xyz (find ("pos0303" + map)), xyz (g.ca9));
 		Assert.Equal (("car01", "car05", "car09"), (sprite (g.image01), sprite (g.image02), sprite (g.image03)));
 		Assert.Equal ("", g.Txt01.text);
 		host.step ("wait:0.1");

@@ -218,7 +218,7 @@ public class ingame : MonoBehaviour
             pos0101 = pos0101a;
             pos0201 = pos0201a;
             pos0202 = pos0202a;
-            pos0301 = pos0101a;
+            pos0301 = pos0301a;
             pos0302 = pos0302a;
             pos0303 = pos0303a;
 
@@ -908,7 +908,7 @@ public class ingame : MonoBehaviour
                     pos0101 = pos0101a;
                     pos0201 = pos0201a;
                     pos0202 = pos0202a;
-                    pos0301 = pos0101a;
+                    pos0301 = pos0301a;
                     pos0302 = pos0302a;
                     pos0303 = pos0303a;
                 }
@@ -940,7 +940,7 @@ public class ingame : MonoBehaviour
                     pos0101 = pos0101b;
                     pos0201 = pos0201b;
                     pos0202 = pos0202b;
-                    pos0301 = pos0101b;
+                    pos0301 = pos0301b;
                     pos0302 = pos0302b;
                     pos0303 = pos0303b;
                 }            
@@ -971,7 +971,7 @@ public class ingame : MonoBehaviour
                 pos0101 = pos0101a;
                 pos0201 = pos0201a;
                 pos0202 = pos0202a;
-                pos0301 = pos0101a;
+                pos0301 = pos0301a;
                 pos0302 = pos0302a;
                 pos0303 = pos0303a;
             }
