@@ -70,8 +70,6 @@ public class others:MonoBehaviour {
 					
 			Debug.Log ("values " + i + " " + values [i]);
 				
-				Sprite imgs = img01;
-
 
 				if(values[i] == "cards01"){
 				c01.SetActive (true);
@@ -110,7 +108,6 @@ public class others:MonoBehaviour {
 
 				if(values[i] == "cards06"){
 					c06.SetActive (true);
-					imgs = img06;
 				PosSlct0101.x = c06.transform.position.x;
 				PosSlct0101.y = -0.26f;
 				PosSlct0101.z = 50.5f;
@@ -180,7 +177,6 @@ public class others:MonoBehaviour {
 				
 				if(values[i] == "cards06b"){
 					cb06.SetActive (true);
-					imgs = img06;
 				PosSlct0101.x = cb06.transform.position.x;
 				PosSlct0101.y = -0.26f;
 				PosSlct0101.z = 50.5f;

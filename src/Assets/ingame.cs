@@ -222,36 +222,6 @@ public class ingame : MonoBehaviour
             pos0302 = pos0302a;
             pos0303 = pos0303a;
 
-            Vector3 PosPrefab01;
-            PosPrefab01.x = pos0101.transform.position.x;
-            PosPrefab01.y = pos0101.transform.position.y;
-            PosPrefab01.z = pos0101.transform.position.z;
-
-            Vector3 Pos1st;
-            Pos1st.x = pos0201.transform.position.x;
-            Pos1st.y = pos0101.transform.position.y;
-            Pos1st.z = pos0201.transform.position.z;
-
-            Vector3 Pos2nd;
-            Pos2nd.x = pos0202.transform.position.x;
-            Pos2nd.y = pos0101.transform.position.y;
-            Pos2nd.z = pos0202.transform.position.z;
-
-            Vector3 Pos1st3way;
-            Pos1st3way.x = pos0301.transform.position.x;
-            Pos1st3way.y = pos0101.transform.position.y;
-            Pos1st3way.z = pos0301.transform.position.z;
-
-            Vector3 Pos2nd3way;
-            Pos2nd3way.x = pos0302.transform.position.x;
-            Pos2nd3way.y = pos0101.transform.position.y;
-            Pos2nd3way.z = pos0302.transform.position.z;
-
-            Vector3 Pos3rd3way;
-            Pos3rd3way.x = pos0303.transform.position.x;
-            Pos3rd3way.y = pos0101.transform.position.y;
-            Pos3rd3way.z = pos0303.transform.position.z;
-
             if (others.nomap == "cards01" || others.nomap == "cards01b")
             {
                 tgtnomap01.SetActive(true);
@@ -309,15 +279,9 @@ public class ingame : MonoBehaviour
 
     void setPrefab(GameObject cp, Vector3 PosSlct, GameObject image, Sprite img)
     {
-        Vector3 PosNull;
-        PosNull.x = cp.transform.position.x;
-        PosNull.y = 0;
-        PosNull.z = cp.transform.position.z;
-
         // posisikan mobil
         cp.transform.position = PosSlct;
         image.GetComponent<Image>().sprite = img;
-        SAICSmartAICar pcc = cp.GetComponent<SAICSmartAICar>();
     }
 
     void Update()
@@ -1015,12 +979,6 @@ public class ingame : MonoBehaviour
             Debug.Log("[2]"); 
 
             // 2. ATUR POSISI
-            // POSISI PORTAL 
-            Vector3 PosPrefab01;
-            PosPrefab01.x = pos0101.transform.position.x;
-            PosPrefab01.y = pos0101.transform.position.y;
-            PosPrefab01.z = pos0101.transform.position.z;
-
             // POSISI PLAYER
             Vector3 Pos1st;
             Pos1st.x = pos0201.transform.position.x;
@@ -1880,9 +1838,6 @@ public class ingame : MonoBehaviour
 			yield return new WaitForSeconds(time);
 			
 			// Code to execute after the delay
-	        Scene currentScene = SceneManager.GetActiveScene();
-	        string sceneName = currentScene.name;
-
 			Vector3 posPlayBtn;
 			posPlayBtn.x = 30000f;
 			posPlayBtn.y = 0; 
