@@ -175,7 +175,7 @@ public class ingame : MonoBehaviour
     private float timer = 0.0f;
     public float timers = 0.0f;
     private bool starting = false;
-    private int gsmrstart = 0;
+    private int racestart = 0;
     public Transform kamera;
 
     private bool position = true;
@@ -185,7 +185,7 @@ public class ingame : MonoBehaviour
     void Start()
     {
 
-        gsmrstart = 0;
+        racestart = 0;
         Cars = new List<GameObject>();
         CarsSprite = new List<Sprite>();
         bt = new List<float>();
@@ -532,7 +532,7 @@ public class ingame : MonoBehaviour
             scaner.gameObject.SetActive(true);
         }
 
-        if (gsmrstart == 1)
+        if (racestart == 1)
         {
             if (others.selectednum == 1)
             {
@@ -1869,7 +1869,7 @@ public class ingame : MonoBehaviour
 		        Txt02.text = "2nd";
             }
 
-            gsmrstart = 1;
+            racestart = 1;
 		}
 
 	    public void back()
