@@ -1,4 +1,4 @@
-// The game's jobs (../shared/JOBS.md), each run through the scripts in scenes built by the start,
+// The game's jobs, each run through the scripts in scenes built by the start,
 // then the rules they rest on. The scripts keep static state: the tests run one at a time.
 using System.Linq;
 using UnityEngine;
