@@ -215,13 +215,6 @@ public class ingame : MonoBehaviour
 
         if (sceneName == "notrackAR")
         {
-            pos0101 = pos0101a;
-            pos0201 = pos0201a;
-            pos0202 = pos0202a;
-            pos0301 = pos0301a;
-            pos0302 = pos0302a;
-            pos0303 = pos0303a;
-
             if (others.nomap == "cards01" || others.nomap == "cards01b")
             {
                 tgtnomap01.SetActive(true);
